@@ -1,0 +1,140 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System;
+
+public class DocManager : MonoBehaviour
+{
+    public bool inRoom=false;
+
+    public int sayWhat = 0;
+    public int tempTextNo = 0; //keeps track of where the current sentence is
+
+    private float timer;
+    public float waitTime;
+
+    public GameObject hand;
+
+    public GameObject theBirdIsTheWord; //text object
+
+    public AudioClip[] voice;
+
+    // Use this for initialization
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+       
+        if (inRoom == true)
+        {
+            string[] tempText = GetComponent<Dialogue>().jaggedArray[sayWhat][0].Split('.');
+            if (tempTextNo < tempText.Length)
+            {
+                timer += Time.deltaTime;
+                if (timer > waitTime)
+                { //to show the text
+                    Text ghosty = theBirdIsTheWord.GetComponent<Text>();
+                    ghosty.text = tempText[tempTextNo] + '.';
+                    tempTextNo++;
+                    timer = 0;
+                    if (tempTextNo == tempText.Length)
+                    {
+                        ghosty.color = new Color(0.5f, 0.5f, 0.7f);
+                    }
+                    else
+                    {
+                        ghosty.color = new Color(0.0f, 0.0f, 0.0f);
+                    }
+                    if (tempTextNo == 1)
+                    {
+                        //to set the sounds 
+                        if(sayWhat ==7 || sayWhat == 8 || sayWhat == 9 || sayWhat == 10 || sayWhat == 11)
+                        {
+                            
+                            GetComponent<AudioSource>().clip = voice[1];
+                        }
+                        else
+                        {
+                            GetComponent<AudioSource>().clip = voice[0];
+                        }
+                        
+                        GetComponent<AudioSource>().pitch = 1 + UnityEngine.Random.Range(-0.1f, 0.1f);
+                        GetComponent<AudioSource>().Play();
+                    }
+                }
+            }
+            else //if the temp text number is ahead, aka we have shown all the words
+            {
+                //if any of the gestures is made, go through the five to see which one it is, and then at the same time
+                //we change the state of the jagged array and activate the temp num back down to 0
+                if(GetComponent<Dialogue>().jaggedArray[sayWhat][1] == "handCheck")
+                {
+                    if (hand.GetComponent<fingers>().capiche)
+                    {
+                        int tempCapRes = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][2]);
+                        sayWhat = tempCapRes;
+                        tempTextNo = 0;
+                        timer = waitTime/3;
+                    }
+                    else if (hand.GetComponent<fingers>().thumbDown)
+                    {
+                        int tempCapRes = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][3]);
+                        sayWhat = tempCapRes;
+                        tempTextNo = 0;
+                        timer = waitTime / 3;
+                    }
+                    else if (hand.GetComponent<fingers>().zap)
+                    {
+                        int tempCapRes = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][4]);
+                        sayWhat = tempCapRes;
+                        tempTextNo = 0;
+                        timer = waitTime / 3;
+                    }
+                    else if (hand.GetComponent<fingers>().rock)
+                    {
+                        int tempCapRes = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][5]);
+                        sayWhat = tempCapRes;
+                        tempTextNo = 0;
+                        timer = waitTime / 3;
+                    }
+                    else if (hand.GetComponent<fingers>().peace)
+                    {
+                        int tempCapRes = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][6]);
+                        sayWhat = tempCapRes;
+                        tempTextNo = 0;
+                        timer = waitTime / 3;
+                    }
+                }else if (GetComponent<Dialogue>().jaggedArray[sayWhat][1] == "talk")
+                {
+                    if (hand.GetComponent<fingers>().capiche ||
+                        hand.GetComponent<fingers>().peace ||
+                        hand.GetComponent<fingers>().thumbDown ||
+                        hand.GetComponent<fingers>().zap ||
+                        hand.GetComponent<fingers>().rock)
+                    {
+                        int tempCapRes = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][2]);
+                        sayWhat = tempCapRes;
+                        tempTextNo = 0;
+                        timer = waitTime / 3;
+                    }
+                }
+                else if (GetComponent<Dialogue>().jaggedArray[sayWhat][1] == "leave")
+                {
+                    timer += Time.deltaTime;
+                    if (timer > waitTime)
+                    { //to clear the text
+                        Text ghosty = theBirdIsTheWord.GetComponent<Text>();
+                        ghosty.text = null;
+                        timer = 0;
+                        inRoom = false;
+                        transform.parent.GetComponent<CharactersInOut>().walkDoc = true; 
+
+                    }
+                }
+            }
+        }
+    }
+}
