@@ -1,0 +1,117 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class momManager : MonoBehaviour
+{
+	public bool inRoom = false;
+	
+	public GameObject hand;
+	
+	public GameObject theBirdIsTheWord;
+	
+	private float timer = 0f;
+	
+	public float waitTime;
+	public int sayWhat = 0;
+	public int tempTextNo = 0;
+	// Use this for initialization
+	
+	void Start ()
+	{
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+	
+		if(inRoom == true){
+			
+			string[] words = GetComponent<MomDialogue>().jaggedArray[sayWhat][0].Split(("."[0]));
+			if(tempTextNo < words.Length){
+				timer += Time.deltaTime;
+				if(timer > waitTime){
+					Text thisScript =  theBirdIsTheWord.GetComponent<Text>();
+					thisScript.text = 
+						words[tempTextNo] + ".";
+					tempTextNo++;
+					timer = 0;
+					
+					if(tempTextNo == words.Length){
+						thisScript.color = new Color(0.5f, 0.5f, 0.7f);
+					}
+					else{
+						thisScript.color = new Color(0f, 0f, 0f);
+					}
+					
+					if(tempTextNo == 1){
+					GetComponent<AudioSource>().pitch = 1+ Random.Range(-0.1f, 0.1f);
+					GetComponent<AudioSource>().Play();
+					}
+				}
+			}
+			else if(GetComponent<MomDialogue>().jaggedArray[sayWhat][1] == "handCheck"){
+				if(hand.GetComponent<fingers>().capiche == true){
+				
+					int temp = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][2]);
+					sayWhat = temp;
+					tempTextNo = 0;
+					timer = waitTime/3;
+				}
+				else if(hand.GetComponent<fingers>().thumbDown == true){
+					int temp = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][3]);
+					sayWhat = temp;
+					tempTextNo = 0;
+					timer = waitTime/3;
+				}
+				else if(hand.GetComponent<fingers>().zap == true){
+					int temp = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][4]);
+					sayWhat = temp;
+					tempTextNo = 0;
+					timer = waitTime/3;
+				}
+				else if(hand.GetComponent<fingers>().rock == true){
+					int temp = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][5]);
+					sayWhat = temp;
+					tempTextNo = 0;
+					timer = waitTime/3;
+				}
+				else if(hand.GetComponent<fingers>().peace == true){
+					int temp = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][6]);
+					sayWhat = temp;
+					tempTextNo = 0;
+					timer = waitTime/3;
+				}
+				
+			}
+			else if(GetComponent<MomDialogue>().jaggedArray[sayWhat][1] == "talk"){
+				if (hand.GetComponent<fingers>().capiche == true || hand.GetComponent<fingers>().peace == true || hand.GetComponent<fingers>().thumbDown == true ||
+					    hand.GetComponent<fingers>().zap == true || hand.GetComponent<fingers>().rock == true){
+					int temp = int.Parse(GetComponent<MomDialogue>().jaggedArray[sayWhat][2]);
+					sayWhat = temp;
+					tempTextNo = 0;
+					timer = waitTime/3;
+				}
+			}
+			else if(GetComponent<MomDialogue>().jaggedArray[sayWhat][1] == "leave"){
+				timer += Time.deltaTime;
+				if(timer > waitTime){
+					Text thisScript =  theBirdIsTheWord.GetComponent<Text>();
+					thisScript.text = null;
+					timer = 0;
+					inRoom = false;
+					transform.parent.GetComponent<CharactersInOut>().walkMom = true;
+				}
+			}
+			else if(GetComponent<MomDialogue>().jaggedArray[sayWhat][1] == "die"){
+				
+					Text thisScript =  theBirdIsTheWord.GetComponent<Text>();
+					thisScript.text = null;
+					GameObject theFader = GameObject.Find("Fade");
+					theFader.GetComponent<fade>().die = true;
+					theFader.GetComponent<fade>().fast = true;
+					theFader.GetComponent<fade>().fadeOut = true;
+					theFader.GetComponent<fade>().whichScene = 5;
+				}
+		}
+	}
+}
