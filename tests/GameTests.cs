@@ -129,4 +129,40 @@ public class GameTests
         Assert.Equal(3, FrameLoop.LoadedScene);
         Assert.True(GameObject.Find("Drip").transform.localScale.y > 0);
     }
+
+    [Fact]
+    public void TheBlueButtonCallsTheNurseTwiceFromDayThreeAndShePutsOffDeath()
+    {
+        ButtonUpDown button = Get<ButtonUpDown>("Button");
+        NurseManager nurse = Get<NurseManager>("Nurse");
+        Transform drip = GameObject.Find("Drip").transform;
+        Transform wee = GameObject.Find("Wee").transform;
+        Text text = Get<Text>("Text");
+        string[] greeting = { "-Mumble- What is it? You little pest.", "WHAT?!." };
+        Func<bool>[] nextVisitor = { () => Get<PriestManager>("Priest").inRoom, () => Get<AccidentManager>("Accident").inRoom };
+        for (int call = 0; call < 2; call++)
+        {
+            Assert.True(Hold(KeyCode.Alpha1, () => button.downies && !characters.activePeep));
+            int day = characters.days;
+            float dripBefore = drip.localScale.y;
+            float weeBefore = wee.localScale.y;
+            FrameLoop.Step(0.05f, KeyCode.B);
+            Assert.True(Hold(null, () => text.text == greeting[call]));
+            Assert.True(Hold(KeyCode.Alpha1, () => nurse.whichTalk == call + 2));
+            Assert.True(drip.localScale.y > dripBefore);
+            Assert.True(wee.localScale.y < weeBefore);
+            Assert.True(Hold(KeyCode.Alpha1, nextVisitor[call]));
+            Assert.Equal(day, characters.days);
+        }
+
+        Assert.True(Hold(KeyCode.Alpha1, () => characters.days == 5 && !characters.activePeep));
+        for (int frame = 0; frame < 100; frame++)
+        {
+            FrameLoop.Step(0.05f, KeyCode.B);
+        }
+        Assert.False(button.downies);
+        Assert.False(characters.walkNurse);
+        Assert.True(Hold(KeyCode.Alpha1, () => FrameLoop.LoadedScene != null));
+        Assert.Equal(2, FrameLoop.LoadedScene);
+    }
 }

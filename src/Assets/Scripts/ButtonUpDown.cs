@@ -48,5 +48,11 @@ public class ButtonUpDown : MonoBehaviour
             }
         }
 
+        if (downies && Input.GetKeyDown(KeyCode.B)) //the button calls the nurse
+        {
+            GameObject.FindGameObjectWithTag("GameController").GetComponent<CharactersInOut>().walkNurse = true;
+            GameObject.FindGameObjectWithTag("GameController").GetComponent<CharactersInOut>().activePeep = true;
+        }
+
     }
 }
