@@ -76,13 +76,15 @@ public static class Program
         fading.heart = heart;
         fading.whichScene = 2;
 
+        // Speeds that carry a player who answers at once to day 3, and with the nurse's refills to day 5:
+        // without her the bag runs full first, whatever DripLife and PeeFuller add at random.
         GameObject drip = new GameObject("Drip");
         drip.transform.position = new Vector3(3, 2, 0);
-        drip.AddComponent<DripLife>().GoDownSpeed = DripSpeed;
+        drip.AddComponent<DripLife>().GoDownSpeed = 0.003f;
         GameObject wee = new GameObject("Wee");
         wee.transform.position = new Vector3(3, 1.4f, 0);
         wee.transform.localScale = new Vector3(1, 3, 1);
-        wee.AddComponent<PeeFuller>().GoUpSpeed = WeeSpeed;
+        wee.AddComponent<PeeFuller>().GoUpSpeed = 0.01f;
         GameObject button = new GameObject("Button");
         button.transform.position = new Vector3(4, 3.6f, 0);
         button.AddComponent<ButtonUpDown>();
@@ -90,7 +92,7 @@ public static class Program
         GameObject controller = new GameObject("GameController") { tag = "GameController" };
         CharactersInOut characters = controller.AddComponent<CharactersInOut>();
         controller.AddComponent<AudioSource>().clip = new AudioClip { name = "footsteps" };
-        characters.countTo = 15;
+        characters.countTo = 15; //longer than the doctor's 10 s walk out, which adds a day itself
         characters.Doc = Visitor<DocManager, Dialogue>("Doc", controller);
         characters.Doc.GetComponent<DocManager>().voice = new[] { new AudioClip { name = "doctor" }, new AudioClip { name = "nurse" } };
         characters.Nurse = Visitor<NurseManager, NurseDialogue1>("Nurse", controller);
@@ -101,9 +103,6 @@ public static class Program
         characters.Accident = Visitor<AccidentManager, AccidentDialogue>("Accident", controller);
         characters.endDoc = Visitor<EndDocManager, EndDocDialogue>("EndDoc", controller);
     }
-
-    public const float DripSpeed = 0.003f;
-    public const float WeeSpeed = 0.01f;
 
     static GameObject Visitor<TManager, TDialogue>(string name, GameObject controller)
         where TManager : Component, new()
