@@ -30,8 +30,9 @@ public static class Program
         {
             Thread.Sleep(16);
             key = typed.TryDequeue(out char c) ? Key(c) : null;
-            deltaTime = (float)(clock.Elapsed - last).TotalSeconds;
-            last += TimeSpan.FromSeconds(deltaTime);
+            TimeSpan now = clock.Elapsed;
+            deltaTime = (float)(now - last).TotalSeconds;
+            last = now;
         } while (FrameLoop.Step(deltaTime, key));
     }
 
