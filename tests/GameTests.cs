@@ -111,6 +111,9 @@ public class GameTests
 
         Assert.Equal(4, Play(4, KeyCode.Alpha3));
         Assert.Equal(2, Play(5, KeyCode.Alpha1));
+        Assert.InRange(GameObject.Find("EndDoc").transform.position.x, -0.5f, 0.5f);
+        Assert.Equal(-10, GameObject.Find("Doc").transform.position.x);
+        Assert.Equal(5, characters.days);
     }
 
     [Fact]

@@ -93,7 +93,7 @@ public class CharactersInOut : MonoBehaviour
 
             }
         }
-        else if (Doc.GetComponent<DocManager>().inRoom == false && Mom.GetComponent<momManager>().inRoom == false && Priest.GetComponent<PriestManager>().inRoom == false && Accident.GetComponent<AccidentManager>().inRoom == false && Nurse.GetComponent<NurseManager>().inRoom == false) //if there is noone, talking
+        else if (Doc.GetComponent<DocManager>().inRoom == false && Mom.GetComponent<momManager>().inRoom == false && Priest.GetComponent<PriestManager>().inRoom == false && Accident.GetComponent<AccidentManager>().inRoom == false && Nurse.GetComponent<NurseManager>().inRoom == false && endDoc.GetComponent<EndDocManager>().inRoom == false) //if there is noone, talking
         {
             countUp -= Time.deltaTime; //effectively adds a timer
             if (countUp < 0.0f) //as soon as the timer has finished
@@ -181,7 +181,7 @@ public class CharactersInOut : MonoBehaviour
             }
 
            
-            Doc.transform.position = new Vector3(Doc.transform.position.x + 1 * Time.deltaTime, Doc.transform.position.y + Mathf.Sin(walkTimer * 10) / 400, Doc.transform.position.z);
+            endDoc.transform.position = new Vector3(endDoc.transform.position.x + 1 * Time.deltaTime, endDoc.transform.position.y + Mathf.Sin(walkTimer * 10) / 400, endDoc.transform.position.z);
             
         }
 
