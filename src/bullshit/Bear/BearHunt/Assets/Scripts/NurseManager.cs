@@ -44,7 +44,7 @@ public class NurseManager : MonoBehaviour
 	
 		if(inRoom == true && whichTalk < 3 && whichTalk > 0){
 			
-			string[] words = GetComponent<NurseDialogue1>().jaggedArray[sayWhat][0].Split(("."[0]));
+			string[] words = GetComponent<NurseDialogue1>().jaggedArray[sayWhat][0].Split('.');
 			if(tempTextNo < words.Length){
 				timer += Time.deltaTime;
 				if(timer > waitTime){

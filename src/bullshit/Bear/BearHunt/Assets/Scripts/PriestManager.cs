@@ -26,7 +26,7 @@ public class PriestManager : MonoBehaviour
 	
 		if(inRoom == true){
 			
-			string[] words = GetComponent<PriestDialogue>().jaggedArray[sayWhat][0].Split(("."[0]));
+			string[] words = GetComponent<PriestDialogue>().jaggedArray[sayWhat][0].Split('.');
 			if(tempTextNo < words.Length){
 				timer += Time.deltaTime;
 				if(timer > waitTime){
