@@ -64,36 +64,31 @@ public class AccidentManager : MonoBehaviour
                 {
                     if (hand.GetComponent<fingers>().capiche)
                     {
-                        int tempCapRes = int.Parse(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][2]);
-                        sayWhat = tempCapRes;
+                        sayWhat = int.Parse(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][2]);
                         tempTextNo = 0;
                         timer = waitTime / 3;
                     }
                     else if (hand.GetComponent<fingers>().thumbDown)
                     {
-                        int tempCapRes = int.Parse(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][3]);
-                        sayWhat = tempCapRes;
+                        sayWhat = int.Parse(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][3]);
                         tempTextNo = 0;
                         timer = waitTime / 3;
                     }
                     else if (hand.GetComponent<fingers>().zap)
                     {
-                        int tempCapRes = int.Parse(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][4]);
-                        sayWhat = tempCapRes;
+                        sayWhat = int.Parse(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][4]);
                         tempTextNo = 0;
                         timer = waitTime / 3;
                     }
                     else if (hand.GetComponent<fingers>().rock)
                     {
-                        int tempCapRes = int.Parse(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][5]);
-                        sayWhat = tempCapRes;
+                        sayWhat = int.Parse(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][5]);
                         tempTextNo = 0;
                         timer = waitTime / 3;
                     }
                     else if (hand.GetComponent<fingers>().peace)
                     {
-                        int tempCapRes = int.Parse(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][6]);
-                        sayWhat = tempCapRes;
+                        sayWhat = int.Parse(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][6]);
                         tempTextNo = 0;
                         timer = waitTime / 3;
                     }
@@ -106,8 +101,7 @@ public class AccidentManager : MonoBehaviour
                         hand.GetComponent<fingers>().zap ||
                         hand.GetComponent<fingers>().rock)
                     {
-                        int tempCapRes = int.Parse(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][2]);
-                        sayWhat = tempCapRes;
+                        sayWhat = int.Parse(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][2]);
                         tempTextNo = 0;
                         timer = waitTime / 3;
                     }

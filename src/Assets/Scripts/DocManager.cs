@@ -74,36 +74,31 @@ public class DocManager : MonoBehaviour
                 {
                     if (hand.GetComponent<fingers>().capiche)
                     {
-                        int tempCapRes = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][2]);
-                        sayWhat = tempCapRes;
+                        sayWhat = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][2]);
                         tempTextNo = 0;
                         timer = waitTime/3;
                     }
                     else if (hand.GetComponent<fingers>().thumbDown)
                     {
-                        int tempCapRes = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][3]);
-                        sayWhat = tempCapRes;
+                        sayWhat = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][3]);
                         tempTextNo = 0;
                         timer = waitTime / 3;
                     }
                     else if (hand.GetComponent<fingers>().zap)
                     {
-                        int tempCapRes = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][4]);
-                        sayWhat = tempCapRes;
+                        sayWhat = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][4]);
                         tempTextNo = 0;
                         timer = waitTime / 3;
                     }
                     else if (hand.GetComponent<fingers>().rock)
                     {
-                        int tempCapRes = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][5]);
-                        sayWhat = tempCapRes;
+                        sayWhat = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][5]);
                         tempTextNo = 0;
                         timer = waitTime / 3;
                     }
                     else if (hand.GetComponent<fingers>().peace)
                     {
-                        int tempCapRes = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][6]);
-                        sayWhat = tempCapRes;
+                        sayWhat = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][6]);
                         tempTextNo = 0;
                         timer = waitTime / 3;
                     }
@@ -115,8 +110,7 @@ public class DocManager : MonoBehaviour
                         hand.GetComponent<fingers>().zap ||
                         hand.GetComponent<fingers>().rock)
                     {
-                        int tempCapRes = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][2]);
-                        sayWhat = tempCapRes;
+                        sayWhat = int.Parse(GetComponent<Dialogue>().jaggedArray[sayWhat][2]);
                         tempTextNo = 0;
                         timer = waitTime / 3;
                     }

@@ -46,32 +46,27 @@ public class EndDocManager : MonoBehaviour
 			}
 			else if(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][1] == "handCheck"){
 				if(hand.GetComponent<fingers>().capiche == true){
-					int temp = int.Parse(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][2]);
-					sayWhat = temp;
+					sayWhat = int.Parse(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][2]);
 					tempTextNo = 0;
 					timer = waitTime/3;
 				}
 				else if(hand.GetComponent<fingers>().thumbDown == true){
-					int temp = int.Parse(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][3]);
-					sayWhat = temp;
+					sayWhat = int.Parse(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][3]);
 					tempTextNo = 0;
 					timer = waitTime/3;
 				}
 				else if(hand.GetComponent<fingers>().zap == true){
-					int temp = int.Parse(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][4]);
-					sayWhat = temp;
+					sayWhat = int.Parse(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][4]);
 					tempTextNo = 0;
 					timer = waitTime/3;
 				}
 				else if(hand.GetComponent<fingers>().rock == true){
-					int temp = int.Parse(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][5]);
-					sayWhat = temp;
+					sayWhat = int.Parse(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][5]);
 					tempTextNo = 0;
 					timer = waitTime/3;
 				}
 				else if(hand.GetComponent<fingers>().peace == true){
-					int temp = int.Parse(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][6]);
-					sayWhat = temp;
+					sayWhat = int.Parse(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][6]);
 					tempTextNo = 0;
 					timer = waitTime/3;
 				}
@@ -80,8 +75,7 @@ public class EndDocManager : MonoBehaviour
 			else if(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][1] == "talk"){
 				if (hand.GetComponent<fingers>().capiche == true || hand.GetComponent<fingers>().peace == true || hand.GetComponent<fingers>().thumbDown == true ||
 					    hand.GetComponent<fingers>().zap == true || hand.GetComponent<fingers>().rock == true){
-					int temp = int.Parse(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][2]);
-					sayWhat = temp;
+					sayWhat = int.Parse(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][2]);
 					tempTextNo = 0;
 					timer = waitTime/3;
 				}

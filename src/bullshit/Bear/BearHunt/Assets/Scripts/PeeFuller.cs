@@ -17,9 +17,7 @@ public class PeeFuller : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-	Vector3 scaley = transform.localScale;
-	
-	if(scaley.y >= startHeight){
+	if(transform.localScale.y >= startHeight){
 			Text thisScript =  GameObject.Find ("Text").GetComponent<Text>();
 					thisScript.text = null;
 					GameObject theFader = GameObject.Find("Fade");

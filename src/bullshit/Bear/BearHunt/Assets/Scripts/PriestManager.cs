@@ -52,32 +52,27 @@ public class PriestManager : MonoBehaviour
 			else if(GetComponent<PriestDialogue>().jaggedArray[sayWhat][1] == "handCheck"){
 				if(hand.GetComponent<fingers>().capiche == true){
 				
-					int temp = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][2]);
-					sayWhat = temp;
+					sayWhat = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][2]);
 					tempTextNo = 0;
 					timer = waitTime/3;
 				}
 				else if(hand.GetComponent<fingers>().thumbDown == true){
-					int temp = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][3]);
-					sayWhat = temp;
+					sayWhat = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][3]);
 					tempTextNo = 0;
 					timer = waitTime/3;
 				}
 				else if(hand.GetComponent<fingers>().zap == true){
-					int temp = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][4]);
-					sayWhat = temp;
+					sayWhat = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][4]);
 					tempTextNo = 0;
 					timer = waitTime/3;
 				}
 				else if(hand.GetComponent<fingers>().rock == true){
-					int temp = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][5]);
-					sayWhat = temp;
+					sayWhat = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][5]);
 					tempTextNo = 0;
 					timer = waitTime/3;
 				}
 				else if(hand.GetComponent<fingers>().peace == true){
-					int temp = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][6]);
-					sayWhat = temp;
+					sayWhat = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][6]);
 					tempTextNo = 0;
 					timer = waitTime/3;
 				}
@@ -86,8 +81,7 @@ public class PriestManager : MonoBehaviour
 			else if(GetComponent<PriestDialogue>().jaggedArray[sayWhat][1] == "talk"){
 				if (hand.GetComponent<fingers>().capiche == true || hand.GetComponent<fingers>().peace == true || hand.GetComponent<fingers>().thumbDown == true ||
 					    hand.GetComponent<fingers>().zap == true || hand.GetComponent<fingers>().rock == true){
-					int temp = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][2]);
-					sayWhat = temp;
+					sayWhat = int.Parse(GetComponent<PriestDialogue>().jaggedArray[sayWhat][2]);
 					tempTextNo = 0;
 					timer = waitTime/3;
 				}
