@@ -36,17 +36,17 @@ public class AccidentManager : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer > waitTime)
                 { //to show the text
-                    Text ghosty = theBirdIsTheWord.GetComponent<Text>();
-                    ghosty.text = tempText[tempTextNo] + '.';
+                    Text textBox = theBirdIsTheWord.GetComponent<Text>();
+                    textBox.text = tempText[tempTextNo] + '.';
                     tempTextNo++;
                     timer = 0;
                     if (tempTextNo == tempText.Length)
                     {
-                        ghosty.color = new Color(0.5f, 0.5f, 0.7f);
+                        textBox.color = new Color(0.5f, 0.5f, 0.7f);
                     }
                     else
                     {
-                        ghosty.color = new Color(0.0f, 0.0f, 0.0f);
+                        textBox.color = new Color(0.0f, 0.0f, 0.0f);
                     }
                     if (tempTextNo == 1)
                     {
@@ -111,8 +111,8 @@ public class AccidentManager : MonoBehaviour
                     timer += Time.deltaTime;
                     if (timer > waitTime)
                     { //to clear the text
-                        Text ghosty = theBirdIsTheWord.GetComponent<Text>();
-                        ghosty.text = null;
+                        Text textBox = theBirdIsTheWord.GetComponent<Text>();
+                        textBox.text = null;
                         timer = 0;
                         inRoom = false;
                         transform.parent.GetComponent<CharactersInOut>().walkAccident = true;
@@ -120,13 +120,13 @@ public class AccidentManager : MonoBehaviour
                     }
                 }else if(GetComponent<AccidentDialogue>().jaggedArray[sayWhat][1] == "die")
                 {
-                    Text ghosty = theBirdIsTheWord.GetComponent<Text>();
-                    ghosty.text = null;
-                    GameObject deeth = GameObject.Find("Fade");
-                    deeth.GetComponent<fade>().die = true;
-                    deeth.GetComponent<fade>().fast = true;
-                    deeth.GetComponent<fade>().fadeOut = true;
-                    deeth.GetComponent<fade>().whichScene = 4;
+                    Text textBox = theBirdIsTheWord.GetComponent<Text>();
+                    textBox.text = null;
+                    GameObject theFader = GameObject.Find("Fade");
+                    theFader.GetComponent<fade>().die = true;
+                    theFader.GetComponent<fade>().fast = true;
+                    theFader.GetComponent<fade>().fadeOut = true;
+                    theFader.GetComponent<fade>().whichScene = 4;
                     
                 }
             }

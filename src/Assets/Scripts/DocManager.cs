@@ -36,17 +36,17 @@ public class DocManager : MonoBehaviour
                 timer += Time.deltaTime;
                 if (timer > waitTime)
                 { //to show the text
-                    Text ghosty = theBirdIsTheWord.GetComponent<Text>();
-                    ghosty.text = tempText[tempTextNo] + '.';
+                    Text textBox = theBirdIsTheWord.GetComponent<Text>();
+                    textBox.text = tempText[tempTextNo] + '.';
                     tempTextNo++;
                     timer = 0;
                     if (tempTextNo == tempText.Length)
                     {
-                        ghosty.color = new Color(0.5f, 0.5f, 0.7f);
+                        textBox.color = new Color(0.5f, 0.5f, 0.7f);
                     }
                     else
                     {
-                        ghosty.color = new Color(0.0f, 0.0f, 0.0f);
+                        textBox.color = new Color(0.0f, 0.0f, 0.0f);
                     }
                     if (tempTextNo == 1)
                     {
@@ -120,8 +120,8 @@ public class DocManager : MonoBehaviour
                     timer += Time.deltaTime;
                     if (timer > waitTime)
                     { //to clear the text
-                        Text ghosty = theBirdIsTheWord.GetComponent<Text>();
-                        ghosty.text = null;
+                        Text textBox = theBirdIsTheWord.GetComponent<Text>();
+                        textBox.text = null;
                         timer = 0;
                         inRoom = false;
                         transform.parent.GetComponent<CharactersInOut>().walkDoc = true; 

@@ -15,14 +15,14 @@ public class DripLife : MonoBehaviour
     {
         if(transform.localScale.y <= 0)
         {
-            UnityEngine.UI.Text ghosty = GameObject.Find("Text").GetComponent<UnityEngine.UI.Text>();
-            ghosty.text = null;
+            UnityEngine.UI.Text textBox = GameObject.Find("Text").GetComponent<UnityEngine.UI.Text>();
+            textBox.text = null;
           
-            GameObject deeth = GameObject.Find("Fade");
-            deeth.GetComponent<fade>().die = true;
-            deeth.GetComponent<fade>().fast = false;
-            deeth.GetComponent<fade>().whichScene = 3;
-            deeth.GetComponent<fade>().fadeOut = true;
+            GameObject theFader = GameObject.Find("Fade");
+            theFader.GetComponent<fade>().die = true;
+            theFader.GetComponent<fade>().fast = false;
+            theFader.GetComponent<fade>().whichScene = 3;
+            theFader.GetComponent<fade>().fadeOut = true;
 
         }
         else

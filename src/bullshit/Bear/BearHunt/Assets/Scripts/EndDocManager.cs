@@ -30,17 +30,17 @@ public class EndDocManager : MonoBehaviour
 			if(tempTextNo < words.Length){
 				timer += Time.deltaTime;
 				if(timer > waitTime){
-					Text thisScript =  theBirdIsTheWord.GetComponent<Text>();
-					thisScript.text = 
+					Text textBox =  theBirdIsTheWord.GetComponent<Text>();
+					textBox.text = 
 						words[tempTextNo] + ".";
 					tempTextNo++;
 					timer = 0;
 					
 					if(tempTextNo == words.Length){
-						thisScript.color = new Color(0.3f, 0.3f, 0.7f);
+						textBox.color = new Color(0.3f, 0.3f, 0.7f);
 					}
 					else{
-						thisScript.color = new Color(0f, 0f, 0f);
+						textBox.color = new Color(0f, 0f, 0f);
 					}
 				}
 			}
@@ -83,8 +83,8 @@ public class EndDocManager : MonoBehaviour
 			else if(GetComponent<EndDocDialogue>().jaggedArray[sayWhat][1] == "leave"){
 				timer += Time.deltaTime;
 				if(timer > waitTime){
-					Text thisScript =  theBirdIsTheWord.GetComponent<Text>();
-					thisScript.text = null;
+					Text textBox =  theBirdIsTheWord.GetComponent<Text>();
+					textBox.text = null;
 					timer = 0;
 					GameObject theFader = GameObject.Find("Fade");
 					theFader.GetComponent<fade>().die = false;

@@ -48,17 +48,17 @@ public class NurseManager : MonoBehaviour
 			if(tempTextNo < words.Length){
 				timer += Time.deltaTime;
 				if(timer > waitTime){
-					Text thisScript =  theBirdIsTheWord.GetComponent<Text>();
-					thisScript.text = 
+					Text textBox =  theBirdIsTheWord.GetComponent<Text>();
+					textBox.text = 
 						words[tempTextNo] + ".";
 					tempTextNo++;
 					timer = 0;
 					
 					if(tempTextNo == words.Length){
-						thisScript.color = new Color(0.5f, 0.5f, 0.7f);
+						textBox.color = new Color(0.5f, 0.5f, 0.7f);
 					}
 					else{
-						thisScript.color = new Color(0f, 0f, 0f);
+						textBox.color = new Color(0f, 0f, 0f);
 					}
 					
 					if(tempTextNo == 1){
@@ -105,8 +105,8 @@ public class NurseManager : MonoBehaviour
 			else if(GetComponent<NurseDialogue1>().jaggedArray[sayWhat][1] == "leave"){
 				timer += Time.deltaTime;
 				if(timer > waitTime){
-					Text thisScript =  theBirdIsTheWord.GetComponent<Text>();
-					thisScript.text = null;
+					Text textBox =  theBirdIsTheWord.GetComponent<Text>();
+					textBox.text = null;
 					timer = 0;
 					inRoom = false;
 					transform.parent.GetComponent<CharactersInOut>().walkNurse = true;

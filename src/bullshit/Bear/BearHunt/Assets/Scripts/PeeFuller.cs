@@ -18,8 +18,8 @@ public class PeeFuller : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	if(transform.localScale.y >= startHeight){
-			Text thisScript =  GameObject.Find ("Text").GetComponent<Text>();
-					thisScript.text = null;
+			Text textBox =  GameObject.Find ("Text").GetComponent<Text>();
+					textBox.text = null;
 					GameObject theFader = GameObject.Find("Fade");
 					theFader.GetComponent<fade>().die = true;
 					theFader.GetComponent<fade>().fast = false;

@@ -30,17 +30,17 @@ public class momManager : MonoBehaviour
 			if(tempTextNo < words.Length){
 				timer += Time.deltaTime;
 				if(timer > waitTime){
-					Text thisScript =  theBirdIsTheWord.GetComponent<Text>();
-					thisScript.text = 
+					Text textBox =  theBirdIsTheWord.GetComponent<Text>();
+					textBox.text = 
 						words[tempTextNo] + ".";
 					tempTextNo++;
 					timer = 0;
 					
 					if(tempTextNo == words.Length){
-						thisScript.color = new Color(0.5f, 0.5f, 0.7f);
+						textBox.color = new Color(0.5f, 0.5f, 0.7f);
 					}
 					else{
-						thisScript.color = new Color(0f, 0f, 0f);
+						textBox.color = new Color(0f, 0f, 0f);
 					}
 					
 					if(tempTextNo == 1){
@@ -89,8 +89,8 @@ public class momManager : MonoBehaviour
 			else if(GetComponent<MomDialogue>().jaggedArray[sayWhat][1] == "leave"){
 				timer += Time.deltaTime;
 				if(timer > waitTime){
-					Text thisScript =  theBirdIsTheWord.GetComponent<Text>();
-					thisScript.text = null;
+					Text textBox =  theBirdIsTheWord.GetComponent<Text>();
+					textBox.text = null;
 					timer = 0;
 					inRoom = false;
 					transform.parent.GetComponent<CharactersInOut>().walkMom = true;
@@ -98,8 +98,8 @@ public class momManager : MonoBehaviour
 			}
 			else if(GetComponent<MomDialogue>().jaggedArray[sayWhat][1] == "die"){
 				
-					Text thisScript =  theBirdIsTheWord.GetComponent<Text>();
-					thisScript.text = null;
+					Text textBox =  theBirdIsTheWord.GetComponent<Text>();
+					textBox.text = null;
 					GameObject theFader = GameObject.Find("Fade");
 					theFader.GetComponent<fade>().die = true;
 					theFader.GetComponent<fade>().fast = true;
