@@ -18,7 +18,7 @@ public class CharactersInOut : MonoBehaviour
     public bool walkAccident;
 
     float walkTimer; //to know how long to animate for
-    float walkTimer1;
+    float nurseWalkTimer;
 
     bool docRight = false; //to know which way they are walking
     bool momRight = false;
@@ -212,11 +212,11 @@ public class CharactersInOut : MonoBehaviour
         
         if (walkNurse == true && Nurse.GetComponent<NurseManager>().whichTalk < 3)
         {
-            walkTimer1 += Time.deltaTime;
+            nurseWalkTimer += Time.deltaTime;
             
             Nurse.GetComponent<NurseManager>().inRoom = true;
             
-            if (walkTimer1 > 8.5f)
+            if (nurseWalkTimer > 8.5f)
             {
                 walkNurse = false;
                 if (nurseRight == false)
@@ -243,18 +243,18 @@ public class CharactersInOut : MonoBehaviour
                 }
 
                 //reset stuff
-                walkTimer1 = 0;
+                nurseWalkTimer = 0;
                 
             }
 
             //then have the text and stuff pop up.
             if (nurseRight == false)
             {
-                Nurse.transform.position = new Vector3(Nurse.transform.position.x + 1 * Time.deltaTime, Nurse.transform.position.y + Mathf.Sin(walkTimer1 * 10) / 300, Nurse.transform.position.z);
+                Nurse.transform.position = new Vector3(Nurse.transform.position.x + 1 * Time.deltaTime, Nurse.transform.position.y + Mathf.Sin(nurseWalkTimer * 10) / 300, Nurse.transform.position.z);
             }
             else
             {
-                Nurse.transform.position = new Vector3(Nurse.transform.position.x - 1 * Time.deltaTime, Nurse.transform.position.y + Mathf.Sin(walkTimer1 * 10) / 300, Nurse.transform.position.z);
+                Nurse.transform.position = new Vector3(Nurse.transform.position.x - 1 * Time.deltaTime, Nurse.transform.position.y + Mathf.Sin(nurseWalkTimer * 10) / 300, Nurse.transform.position.z);
             }
         }
 
